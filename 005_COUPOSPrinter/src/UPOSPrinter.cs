@@ -30,6 +30,23 @@ namespace CO_UPOSPrinter
         private bool m_Claimed;
         private bool m_Enabled;
 
+        /// <summary>
+        /// Creates the driver object and joins its four events to the handlers that raise this
+        /// object's events.
+        /// </summary>
+        public UPOSPrinter()
+        {
+            pPrinter = new POSPrinter();
+            SUEH = new _DPOSPrinterEvents_StatusUpdateEventEventHandler(PrinterStatusUpdateHandler);
+            DIOH = new _DPOSPrinterEvents_DirectIOEventEventHandler(DirectIOEventEventHandler);
+            EEH = new _DPOSPrinterEvents_ErrorEventEventHandler(ErrorEventHandler);
+            OCEH = new _DPOSPrinterEvents_OutputCompleteEventEventHandler(OutputCompleteEventHandler);
+            pPrinter.StatusUpdateEvent += SUEH;
+            pPrinter.DirectIOEvent += DIOH;
+            pPrinter.ErrorEvent += EEH;
+            pPrinter.OutputCompleteEvent += OCEH;
+        }
+
         #region Events
         //PosPrinter Standard Events
         public override event DirectIOEventHandler DirectIOEvent
@@ -2336,7 +2353,7 @@ namespace CO_UPOSPrinter
         public override void UpdateStatistic(string name, Object value)
         {
             throwIfNotOpenedClaimedEnabled();
-            value = pPrinter.UpdateStatistics(name);
+            value = pPrinter.UpdateStatistics(name + "=" + value);
             if (pPrinter.ResultCode != (int)ErrorCode.Success)
                 throw new PosControlException("Error occurs while using UpdateStatistics(...)!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
         }
