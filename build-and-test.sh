@@ -5,10 +5,12 @@ set -u
 cd "$(dirname "$0")"
 dotnet build POSPrinter.sln || exit 1
 export MONO_IOMAP=all
-results=tests/bin/results.xml
+# The tests run in their output folder, beside the programs and their data files.
+cd tests/bin/Debug/net48
+results=../../results.xml
 rm -f "$results"
 xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-    tests/bin/Debug/net48/Tests.dll -noshadow -xml "$results"
+    Tests.dll -noshadow -xml "$results"
 [ -f "$results" ] || { echo "the test runner wrote no results"; exit 1; }
 count() { grep -o "<assembly [^>]* $1=\"[0-9]*\"" "$results" | grep -o '[0-9]*"$' | tr -d '"'; }
 passed=$(count passed) failed=$(count failed)

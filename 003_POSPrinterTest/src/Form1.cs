@@ -189,9 +189,6 @@ namespace POSPrinterTest
                 this.Text = "PRT100 UPOS POSPrinter via Microsoft.NET 1.0.0 (x86)";
 
             stopWatch = new System.Diagnostics.Stopwatch();
-            // This runs before Printer1 is created, so the controls start disabled and the status
-            // button starts red.
-            DisableEnable(false);
                         
             // Passing the form lets the explorer raise its events through the form's thread.
             PosExplorer explorer = new PosExplorer(this);
@@ -210,6 +207,8 @@ namespace POSPrinterTest
             Printer1.ErrorEvent += new DeviceErrorEventHandler(this.ErrorEventHandler);
             Printer1.DirectIOEvent += new DirectIOEventHandler(this.DirectIOEventEventHandler);
             Printer1.OutputCompleteEvent += new OutputCompleteEventHandler(this.OutputCompleteEventHandler);
+            // The controls start disabled, and the status button shows the closed printer.
+            DisableEnable(false);
             
             // The control object's description and version are read straight after construction,
             // before any device has been opened.
