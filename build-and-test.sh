@@ -4,6 +4,10 @@
 set -u
 cd "$(dirname "$0")"
 dotnet build POSPrinter.sln || exit 1
+# TestApp's GetPrivateProfileString, beside TestApp.exe and beside the tests that load it.
+for dir in 004_TestApp/bin/Debug/net48 tests/bin/Debug/net48; do
+    gcc -shared -fPIC -o $dir/libkernel32.so stubs/kernel32/GetPrivateProfileString.c || exit 1
+done
 export MONO_IOMAP=all
 # The tests run in their output folder, beside the programs and their data files.
 cd tests/bin/Debug/net48

@@ -283,16 +283,16 @@ namespace TestApp
 
             if (Globals.strPortName.Contains("COM"))
             {
-                m_errorCode = Globals.NetPortCommObj.GetPortList(PortTypes.SER, null, _PortArray, ref m_arraylen);
+                m_errorCode = Globals.NetPortCommObj.GetPortList(PortTypes.Serial, null, _PortArray, ref m_arraylen);
             }
             else if (Globals.strPortName.Contains("LPT"))
             {
-                m_errorCode = Globals.NetPortCommObj.GetPortList(PortTypes.PAR, null, _PortArray, ref m_arraylen);
+                m_errorCode = Globals.NetPortCommObj.GetPortList(PortTypes.Parallel, null, _PortArray, ref m_arraylen);
             }
             else
             {
                 // Only the USB lookup is filtered, by the PID text of up to four characters.
-                m_errorCode = Globals.NetPortCommObj.GetPortList(PortTypes.USB, m_len, _PortArray, ref m_arraylen);
+                m_errorCode = Globals.NetPortCommObj.GetPortList(PortTypes.Usb, m_len, _PortArray, ref m_arraylen);
             }
 
 
@@ -345,13 +345,13 @@ namespace TestApp
             // Parity values other than even or odd fall back to None.
             switch ((SERIAL_PARITY)comboParity.SelectedItem)
             {
-                case SERIAL_PARITY.EVEN:
+                case SERIAL_PARITY.S_EVENPARITY:
                     Globals.CommParity = Parity.Even;
                     break;
-                case SERIAL_PARITY.ODD:
+                case SERIAL_PARITY.S_ODDPARITY:
                     Globals.CommParity = Parity.Odd;
                     break;
-                case SERIAL_PARITY.NONE:
+                case SERIAL_PARITY.S_NOPARITY:
                     Globals.CommParity = Parity.None;
                     break;
                 default:
@@ -363,22 +363,22 @@ namespace TestApp
             // Any baud rate not listed falls back to 38400.
             switch ((SERIAL_BAUD)comboBaud.SelectedItem)
             {
-                case SERIAL_BAUD._1200:
+                case SERIAL_BAUD.S_BAUD_1200:
                     Globals.CommBaud = 1200;
                     break;
-                case SERIAL_BAUD._2400:
+                case SERIAL_BAUD.S_BAUD_2400:
                     Globals.CommBaud = 2400;
                     break;
-                case SERIAL_BAUD._4800:
+                case SERIAL_BAUD.S_BAUD_4800:
                     Globals.CommBaud = 4800;
                     break;
-                case SERIAL_BAUD._9600:
+                case SERIAL_BAUD.S_BAUD_9600:
                     Globals.CommBaud = 9600;
                     break;
-                case SERIAL_BAUD._19200:
+                case SERIAL_BAUD.S_BAUD_19200:
                     Globals.CommBaud = 19200;
                     break;
-                case SERIAL_BAUD._38400:
+                case SERIAL_BAUD.S_BAUD_38400:
                     Globals.CommBaud = 38400;
                     break;
                 default:
@@ -390,10 +390,10 @@ namespace TestApp
             // Anything other than 7 data bits becomes 8.
             switch ((SERIAL_BITS)comboBits.SelectedItem)
             {
-                case SERIAL_BITS._7:
+                case SERIAL_BITS.S_BITS_7:
                     Globals.CommDataBit = 7;
                     break;
-                case SERIAL_BITS._8:
+                case SERIAL_BITS.S_BITS_8:
                     Globals.CommDataBit = 8;
                     break;
                 default:
@@ -403,14 +403,11 @@ namespace TestApp
 
             switch ((SERIAL_STOP)comboStop.SelectedItem)
             {
-                case SERIAL_STOP._1:
+                case SERIAL_STOP.S_ONESTOPBIT:
                     Globals.CommStopBit = StopBits.One;
                     break;
-                case SERIAL_STOP._2:
+                case SERIAL_STOP.S_TWOSTOPBITS:
                     Globals.CommStopBit = StopBits.Two;
-                    break;
-                case SERIAL_STOP._1_5:
-                    Globals.CommStopBit = StopBits.None;
                     break;
                 default:
                     Globals.CommStopBit = StopBits.None;
