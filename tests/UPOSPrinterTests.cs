@@ -48,6 +48,25 @@ public class UPOSPrinterTests
     }
 
     [Fact]
+    public void TheOtherPrintCallsReachThePrinter()
+    {
+        UPOSPrinter printer = OpenPrinter();
+        string output = PrinterOutput(() =>
+        {
+            printer.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Transaction);
+            printer.PrintImmediate(PrinterStation.Receipt, "now\n");
+            printer.RotatePrint(PrinterStation.Receipt, PrintRotation.Left90);
+            printer.MarkFeed(PrinterMarkFeeds.ToCutter);
+            printer.TransactionPrint(PrinterStation.Receipt, PrinterTransactionControl.Normal);
+        });
+        Assert.Contains("[receipt] immediate now\\n", output);
+        Assert.Contains("[transaction] rotated Left90 mark feed 2", output);
+        Assert.Contains("[transaction] print 1 items", output);
+        printer.SetLogo(PrinterLogoLocation.Top, "logo");
+        Assert.Equal(ErrorCode.Illegal, Assert.Throws<PosControlException>(() => printer.SetLogo((PrinterLogoLocation)3, "logo")).ErrorCode);
+    }
+
+    [Fact]
     public void CallsBeforeOpenOrClaimThrowTheStateThatIsMissing()
     {
         UPOSPrinter printer = new UPOSPrinter();
