@@ -52,7 +52,6 @@ namespace POSPRINTERLib
         private string pageModePrintArea;
         private int pageModePrintDirection, pageModeHorizontalPosition, pageModeVerticalPosition;
         private string[] bitmaps;
-        private readonly string[] logos = new string[3];
         private Version firmware = new Version(1, 0, 0);
         private readonly Dictionary<string, int> statistics = new Dictionary<string, int>
         {
@@ -247,11 +246,9 @@ namespace POSPRINTERLib
             return rotation != 0x0001 ? where + "rotated " + Rotations[rotation] + " " : where;
         }
 
-        // The code of printing data: Illegal for another station or a bitmap holder that is empty.
-        private int TextCode(int station, string data)
+        // The code of printing data: Illegal for a bitmap holder that is empty.
+        private int TextCode(string data)
         {
-            if (station != Receipt)
-                return Illegal;
             foreach (Match m in BitmapEscape.Matches(data))
             {
                 int n;
@@ -314,9 +311,9 @@ namespace POSPRINTERLib
             return Result(Success);
         }
 
-        private IEnumerable<string> StatisticNames(string buffer)
+        private List<string> StatisticNames(string buffer)
         {
-            return buffer == "" ? statistics.Keys.ToList() : buffer.Split(',').Select(s => s.Trim()).ToList();
+            return string.IsNullOrEmpty(buffer) ? statistics.Keys.ToList() : buffer.Split(',').Select(s => s.Trim()).ToList();
         }
         #endregion
 
@@ -793,7 +790,7 @@ namespace POSPRINTERLib
         #region Printing
         public int PrintNormal(int Station, string Data)
         {
-            return Output(Station, TextCode(Station, Data), Show(Data), "ReceiptLinePrintedCount", Lines(Data));
+            return Output(Station, TextCode(Data), Show(Data), "ReceiptLinePrintedCount", Lines(Data));
         }
 
         public int PrintTwoNormal(int Stations, string Data1, string Data2)
@@ -804,7 +801,7 @@ namespace POSPRINTERLib
 
         public int PrintImmediate(int Station, string Data)
         {
-            if (Ready(NeedEnable) && Result(TextCode(Station, Data)) == Success)
+            if (Ready(NeedEnable) && Result(Station == Receipt ? TextCode(Data) : Illegal) == Success)
             {
                 Line("[receipt] immediate " + Show(Data));
                 statistics["ReceiptLinePrintedCount"] += Lines(Data);
@@ -878,7 +875,7 @@ namespace POSPRINTERLib
 
         public int SetLogo(int Location, string Data)
         {
-            return Call(NeedEnable, Location == 1 || Location == 2, () => logos[Location] = Data);
+            return Call(NeedEnable, Location == 1 || Location == 2);
         }
 
         public int ValidateData(int Station, string Data)
@@ -932,7 +929,7 @@ namespace POSPRINTERLib
 
         public int RetrieveStatistics(ref string pStatisticsBuffer)
         {
-            List<string> names = StatisticNames(pStatisticsBuffer).ToList();
+            List<string> names = StatisticNames(pStatisticsBuffer);
             if (Call(NeedEnable, names.All(statistics.ContainsKey)) == Success)
                 pStatisticsBuffer = string.Join(",", names.Select(n => n + "=" + statistics[n]));
             return ResultCode;
@@ -954,7 +951,7 @@ namespace POSPRINTERLib
 
         public int ResetStatistics(string StatisticsBuffer)
         {
-            List<string> names = StatisticNames(StatisticsBuffer ?? "").ToList();
+            List<string> names = StatisticNames(StatisticsBuffer);
             return Call(NeedEnable, names.All(statistics.ContainsKey), () => names.ForEach(n => statistics[n] = 0));
         }
 
