@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.PointOfService;
 using POSPrinterTest;
@@ -65,6 +66,14 @@ public class POSPrinterTestFormTests : IDisposable
 
         Run("bOpen", "exit");
         Assert.Equal(ControlState.Closed, Printer.State);
+    }
+
+    [Fact]
+    public void AnOpenThatFailsIsLoggedAndTheToolGoesOn()
+    {
+        Run("bOpen", "bOpen");
+        Assert.Contains("Open: (106) ILLEGAL", Messages);
+        Assert.Contains("-------------- Close -----------------", Messages);
     }
 
     [Fact]
@@ -163,14 +172,16 @@ public class POSPrinterTestFormTests : IDisposable
             tool.Click("bAddPageData");
             tool.Click("bAddLine");
             tool.Click("bAddBarCode");
+            tool.ClickAndAnswer("bAddBitmap", Path.GetFullPath("Resources/mylogo_1.bmp"), "Open");
+            tool.ClickAndAnswer("bAddBitmap", null, "Cancel");
             tool.Check("rbPageModeSave");
             tool.Check("rbPageModeNormal");
         });
         Assert.Contains("[page mode] enter", output);
         Assert.Contains("[page mode 10,0,300,200 direction 4 at 5,0] line", output);
         Assert.Contains("barcode UPC-A", output);
-        Assert.Contains("[page mode] print 2 items, kept", output);
-        Assert.Contains("[page mode] print 2 items, leave", output);
+        Assert.Contains("[page mode] print 3 items, kept", output);
+        Assert.Contains("[page mode] print 3 items, leave", output);
         Assert.Contains("Add barcode: (0)  SUCCESS", Messages);
         Assert.False(tool.Get<Button>("bAddLine").Enabled);
     }
@@ -186,6 +197,46 @@ public class POSPrinterTestFormTests : IDisposable
         Assert.Contains("mylogo_1.bmp", output);
         Assert.DoesNotContain("ILLEGAL", Messages);
         Assert.Equal(MapMode.Dots, Printer.MapMode);
+    }
+
+    [Fact]
+    public void ADemonstrationThatFailsPutsBackThePageTheUnitAndTheDirection()
+    {
+        Run("bOpen");
+        tool.Check("rbDOT");
+        tool.Check("rb90");
+        tool.Get<TextBox>("bcText").Text = "12A";
+        Assert.Contains("[page mode] cancel", Run("bBarcodeTest"));
+        Assert.Contains("The PosControlException with ErrorCode ILLEGAL was thrown", Messages);
+        Assert.Equal((int)MapMode.Dots, tool.Get<int>("metricState"));
+        Assert.Equal(MapMode.Dots, Printer.MapMode);
+        Assert.Equal(PageModePrintDirection.TopToBottom, Printer.PageModePrintDirection);
+
+        tool.Get<TextBox>("bcText").Text = "123456789012";
+        tool.Get<TextBox>("tbHPos").Text = "x";
+        foreach (string demonstration in new[] { "bBarcodeTest", "bBitmapTest" })
+        {
+            Printer.MapMode = MapMode.Dots;
+            Run(demonstration);
+            Assert.Equal((int)MapMode.Dots, tool.Get<int>("metricState"));
+            Assert.Equal(MapMode.Dots, Printer.MapMode);
+            Assert.Equal(PageModePrintDirection.TopToBottom, Printer.PageModePrintDirection);
+        }
+        Assert.Contains("exception message = Input string was not in a correct format.", Messages);
+    }
+
+    [Fact]
+    public void TextInANumberBoxIsLogged()
+    {
+        Run("bOpen");
+        tool.Get<TextBox>("tbBCHeight").Text = "";
+        Assert.DoesNotContain("barcode", Run("printBarCode"));
+        tool.Check("rbPageModePrint");
+        tool.Get<TextBox>("tbX").Text = "x";
+        Run("bAddPageData", "bAddBarCode");
+        tool.Check("rbTWIPS");
+        Assert.Equal(4, tool.Items("List").Count(line => line.StartsWith("exception message = ")));
+        Assert.Equal("x", tool.Get<TextBox>("tbX").Text);
     }
 
     [Fact]
@@ -210,6 +261,7 @@ public class POSPrinterTestFormTests : IDisposable
         Assert.Contains("rotate Rotate180 bitmap", output);
         Assert.Contains("rotated Rotate180 bitmap " + bitmap, output);
         Assert.NotNull(tool.Get<PictureBox>("pictureBoxBMP").Image);
+        Assert.DoesNotContain("bitmap", UPOSPrinterTests.PrinterOutput(() => tool.ClickAndAnswer("bBitmapPrint", null, "Cancel")));
     }
 
     [Fact]
@@ -275,11 +327,13 @@ public class POSPrinterTestFormTests : IDisposable
         Form1 form = (Form1)tool.Form;
         Assert.Equal(1000, form.translateValue(10, 4));
         Assert.Equal(2540, form.translateValue(1, 3));
-        Assert.Equal(100, form.translateValue(10, 1));
+        Assert.Equal(141, form.translateValue(10, 1));
         Assert.Equal(1270, form.translateValue(720, 2));
         tool.Check("rbDOT");
         Assert.Equal(70, form.translateValue(10, 4));
         Assert.Equal(180, form.translateValue(1, 3));
+        tool.Check("rbTWIPS");
+        Assert.Equal(566, form.translateValue(10, 4));
     }
 
     [Fact]
@@ -287,6 +341,10 @@ public class POSPrinterTestFormTests : IDisposable
     {
         tool.Check("rbINCH");
         Assert.Equal(60 / 25.4, double.Parse(tool.Get<TextBox>("tbWidth").Text), 3);
+        tool.Check("rbDOT");
+        Assert.Equal(425.2, double.Parse(tool.Get<TextBox>("tbWidth").Text), 1);
+        tool.Check("rbTWIPS");
+        Assert.Equal(3401.6, double.Parse(tool.Get<TextBox>("tbWidth").Text), 1);
         tool.Check("rbDOT");
         Assert.Equal(425.2, double.Parse(tool.Get<TextBox>("tbWidth").Text), 1);
         tool.Check("rmMM");

@@ -195,7 +195,13 @@ namespace POSPrinterTest
     private void CloseButton_Click(object sender, System.EventArgs e)
     {
             AddList("-------------- Close -----------------");
+        try
+        {
         Printer1.Close();
+        }
+        catch(Microsoft.PointOfService.PosControlException exception){
+            myCatch(exception);
+        }
             int Result = Printer1.ResultCode;
             AddList("Close: " + errorToString(Printer1.ResultCode));
             // The controls are locked and the description fields are blanked whatever Close
@@ -288,6 +294,14 @@ namespace POSPrinterTest
             else if (Result == 2201)
             {
                 AddListEvent("[" + timestampstring + "]  " + "StatusUpdate: " + "FW update failed device OK");
+                pgbFirmwareUpdate.Visible = false;
+                pgbFirmwareUpdate.Refresh();
+                pgbEventList.Visible = false;
+                pgbEventList.Refresh();
+            }
+            else if (Result == 2202)
+            {
+                AddListEvent("[" + timestampstring + "]  " + "StatusUpdate: " + "FW update failed device unrecoverable");
                 pgbFirmwareUpdate.Visible = false;
                 pgbFirmwareUpdate.Refresh();
                 pgbEventList.Visible = false;
@@ -493,7 +507,16 @@ namespace POSPrinterTest
     {
         AddList("-------------- Print Barcode -----------------");
         //Units must be converted from the metric state ()
-        long linesHeight = translateValue(float.Parse(tbBCHeight.Text), metricState);
+        long linesHeight;
+        try
+        {
+            linesHeight = translateValue(float.Parse(tbBCHeight.Text), metricState);
+        }
+        catch (FormatException exception)
+        {
+            AddList("exception message = " + exception.Message);
+            return;
+        }
         int ret_code;
         int rotateprint = 0;
 

@@ -291,23 +291,32 @@ namespace POSPrinterTest
 		/// <summary>
 		/// Converts the seven layout text boxes from the current mode (metricState) to the mode in
 		/// val. Callers must run it before metricState is updated, because the first switch reads
-		/// metricState as the source unit. Any non-number in a box makes Single.Parse throw
-		/// FormatException, and this method does not catch it.
+		/// metricState as the source unit. A non-number in any box is logged, and then no box is
+		/// converted.
 		/// </summary>
 		void calculateMetrics(int val)
 		{
 			float convFactor = 0.1411111f;
-			float x = Single.Parse(tbX.Text);
-			float y = Single.Parse(tbY.Text);
-			float width = Single.Parse(tbWidth.Text);
-			float height = Single.Parse(tbHeight.Text);
-			float hor_pos = Single.Parse(tbHPos.Text);
-			float vert_pos = Single.Parse(tbVPos.Text);
-			float bcheight = Single.Parse(tbBCHeight.Text);
+			float x, y, width, height, hor_pos, vert_pos, bcheight;
+			try
+			{
+				x = Single.Parse(tbX.Text);
+				y = Single.Parse(tbY.Text);
+				width = Single.Parse(tbWidth.Text);
+				height = Single.Parse(tbHeight.Text);
+				hor_pos = Single.Parse(tbHPos.Text);
+				vert_pos = Single.Parse(tbVPos.Text);
+				bcheight = Single.Parse(tbBCHeight.Text);
+			}
+			catch (FormatException ex)
+			{
+				AddList("exception message = " + ex.Message);
+				return;
+			}
 			
 			// Step one brings every value to a common base. Metric divides by 0.1411111, so 10
-			// becomes about 70.87. English divides by 1/180, so 1 becomes 180. Twips multiplies by
-			// 9, so 10 becomes 90. Dots stay as they are.
+			// becomes about 70.87. English divides by 1/180, so 1 becomes 180. Twips divides by 8,
+			// the twips in a dot, so 80 becomes 10. Dots stay as they are.
 			switch(metricState)
 			{
 				case (int)MapMode.Metric:
@@ -329,13 +338,13 @@ namespace POSPrinterTest
 					bcheight = bcheight / (1/180f);
 					break;
 				case (int)MapMode.Twips:
-					x = x * 9;
-					y = y * 9;
-					width = width * 9;
-					height = height * 9;
-					hor_pos = hor_pos * 9;
-					vert_pos = vert_pos * 9;
-					bcheight = bcheight * 9;
+					x = x / 8;
+					y = y / 8;
+					width = width / 8;
+					height = height / 8;
+					hor_pos = hor_pos / 8;
+					vert_pos = vert_pos / 8;
+					bcheight = bcheight / 8;
 					break;
 				case (int)MapMode.Dots:
 					break;
@@ -364,13 +373,13 @@ namespace POSPrinterTest
 					bcheight = bcheight * (1/180f);
 					break;
 				case (int)MapMode.Twips:
-					x = x / 9;
-					y = y / 9;
-					width = width / 9;
-					height = height / 9;
-					hor_pos = hor_pos / 9;
-					vert_pos = vert_pos / 9;
-					bcheight = bcheight / 9;
+					x = x * 8;
+					y = y * 8;
+					width = width * 8;
+					height = height * 8;
+					hor_pos = hor_pos * 8;
+					vert_pos = vert_pos * 8;
+					bcheight = bcheight * 8;
 					break;
 				case (int)MapMode.Dots:
 					break;
@@ -517,12 +526,21 @@ namespace POSPrinterTest
 		void bAddPageData_Click(object sender, System.EventArgs e)
 		{
 				// convert numbers to device units
-				int x					= (int)(Single.Parse(tbX.Text) * 1000);
-				int y					= (int)(Single.Parse(tbY.Text) * 1000);
-				int width				= (int)(Single.Parse(tbWidth.Text) * 1000);
-				int height				= (int)(Single.Parse(tbHeight.Text) * 1000);
-				int hor_pos				= (int)(Single.Parse(tbHPos.Text) * 1000);
-				int vert_pos			= (int)(Single.Parse(tbVPos.Text) * 1000);
+				int x, y, width, height, hor_pos, vert_pos;
+				try
+				{
+					x					= (int)(Single.Parse(tbX.Text) * 1000);
+					y					= (int)(Single.Parse(tbY.Text) * 1000);
+					width				= (int)(Single.Parse(tbWidth.Text) * 1000);
+					height				= (int)(Single.Parse(tbHeight.Text) * 1000);
+					hor_pos				= (int)(Single.Parse(tbHPos.Text) * 1000);
+					vert_pos			= (int)(Single.Parse(tbVPos.Text) * 1000);
+				}
+				catch (FormatException ex)
+				{
+					AddList("exception message = " + ex.Message);
+					return;
+				}
 				string state			= " ";//metrics
 				string mymode			= " ";//draw direction
 				string printarea		= " ";;
@@ -661,7 +679,16 @@ namespace POSPrinterTest
 			int ret;
 			// The barcode height goes through translateValue using the current map mode before the
 			// call.
-			long bcHeight = translateValue(Single.Parse(tbBCHeight.Text), metricState);
+			long bcHeight;
+			try
+			{
+				bcHeight = translateValue(Single.Parse(tbBCHeight.Text), metricState);
+			}
+			catch (FormatException ex)
+			{
+				AddList("exception message = " + ex.Message);
+				return;
+			}
 			try
 			{
 				Printer1.PrintBarCode(Microsoft.PointOfService.PrinterStation.Receipt, 
@@ -711,7 +738,7 @@ namespace POSPrinterTest
 		{
 			if(((RadioButton)sender).Checked == true)
         {
-				bcText.Text = "12345";
+				bcText.Text = "123456";
 			}
 			m_barcodeType = (int)BarCodeSymbology.Upce;
 		}
@@ -926,6 +953,7 @@ namespace POSPrinterTest
 				catch (PosControlException ex)
 				{
 					myCatch(ex);
+					restoreAfterDemonstration(metricState);
 				}
 		}
 

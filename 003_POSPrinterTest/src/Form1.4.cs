@@ -23,17 +23,17 @@ namespace POSPrinterTest
             int metricStateTemp;
 
             // metricState is switched to 4 (pixel) while the height is translated and restored
-            // below; if an exception is thrown before the restore, metricState stays at 4, because
-            // the catch does not put it back.
+            // below; if an exception is thrown before the restore, the catch puts it back.
             metricStateTemp = metricState;              // save metric state
             metricState = 4;                            // Unit = Pixel
-            // setting the barcode height in pixels
-            long BarcodeHeight = translateValue(float.Parse(tbBCHeight.Text), metricStateTemp);
 
 			// Everything from here to the restore is inside the try so a PosControlException from
-			// any printer call is reported through myCatch instead of escaping the click handler.
+			// any printer call, or a box that holds no number, is reported instead of escaping the
+			// click handler.
 			try
 			{
+                // setting the barcode height in pixels
+                long BarcodeHeight = translateValue(float.Parse(tbBCHeight.Text), metricStateTemp);
 			    // Setting the mapping mode
                 Printer1.MapMode = MapMode.Metric;
                 // setting page area, horizontal and vertical position
@@ -44,7 +44,7 @@ namespace POSPrinterTest
                 Printer1.PageModePrintArea = new Rectangle(0, 0, 7200, 7200);
                 Printer1.PageModePrintDirection = PageModePrintDirection.LeftToRight;
                 // int.Parse throws FormatException on non-numeric text; only an empty field is
-                // reset to "0" by the Validated handlers, and that exception is not caught here.
+                // reset to "0" by the Validated handlers, and the catch below logs the exception.
                 Printer1.PageModeHorizontalPosition = int.Parse(tbHPos.Text) * 100;
                 Printer1.PageModeVerticalPosition = int.Parse(tbVPos.Text) * 100;
                 // printing barcode
@@ -120,7 +120,32 @@ namespace POSPrinterTest
 			catch(PosControlException e1)
 			{
 				myCatch(e1);
+				restoreAfterDemonstration(metricStateTemp);
 			}
+			catch(FormatException e1)
+			{
+				AddList("exception message = " + e1.Message);
+				restoreAfterDemonstration(metricStateTemp);
+			}
+        }
+
+        /// <summary>
+        /// Puts back what a demonstration changed when one of its steps fails: the page is
+        /// discarded, and the unit, map mode and print direction that the user chose return.
+        /// </summary>
+        private void restoreAfterDemonstration(int unit)
+        {
+            metricState = unit;
+            try
+            {
+                Printer1.MapMode = (MapMode)metricState;
+                Printer1.PageModePrintDirection = (PageModePrintDirection)rotation;
+                Printer1.PageModePrint(PageModePrintControl.Cancel);
+            }
+            catch(PosControlException)
+            {
+                // The failed step is already logged; a call refused here had nothing to put back.
+            }
         }
         // ************************************************************************
         // bitmap demonstration
@@ -147,6 +172,8 @@ namespace POSPrinterTest
             }
              string BitmapFullFileName = strBMPDir+ "\\mylogo_1.bmp";
 
+            try
+            {
             // Setting the mapping mode
             Printer1.MapMode = MapMode.Metric;
             // setting page area, horizontal and vertical position
@@ -186,6 +213,17 @@ namespace POSPrinterTest
             }
             Printer1.MapMode = (MapMode)metricState;
             Printer1.PageModePrintDirection = (PageModePrintDirection)rotation;
+            }
+            catch(PosControlException e1)
+            {
+                myCatch(e1);
+                restoreAfterDemonstration(metricState);
+            }
+            catch(FormatException e1)
+            {
+                AddList("exception message = " + e1.Message);
+                restoreAfterDemonstration(metricState);
+            }
         }
 
 
@@ -255,6 +293,7 @@ namespace POSPrinterTest
             }
             openFileDlg.InitialDirectory = strBMPDir;
 
+            openFileDlg.FileName = "";
             openFileDlg.ShowDialog();
             Refresh();
             string BitmapFullFileName = openFileDlg.FileName;
@@ -267,6 +306,8 @@ namespace POSPrinterTest
                 return;
             }
             // Image.FromFile keeps the file open while the image is shown in the picture box.
+            if (pictureBoxBMP.Image != null)
+                pictureBoxBMP.Image.Dispose();
             pictureBoxBMP.Image = Image.FromFile(BitmapFullFileName);
             Refresh();
             if (BitmapFullFileName.Length > 0)
@@ -296,6 +337,7 @@ namespace POSPrinterTest
                 strBMPDir = current + "\\Resources";
             }
             openFileDlg.InitialDirectory = strBMPDir;
+            openFileDlg.FileName = "";
             openFileDlg.ShowDialog();
             Refresh();
             string BitmapFullFileName = openFileDlg.FileName;
@@ -305,6 +347,8 @@ namespace POSPrinterTest
             {
                 BitmapFullFileName = strBMPDir + "\\mylogo_1.bmp";
             }
+            if (pictureBoxBMP.Image != null)
+                pictureBoxBMP.Image.Dispose();
             pictureBoxBMP.Image = Image.FromFile(BitmapFullFileName);
             while (enumerator.MoveNext())
             {
@@ -447,6 +491,7 @@ namespace POSPrinterTest
                 strBMPDir = current + "\\Resources";
             }
             openFileDlg.InitialDirectory = strBMPDir;
+            openFileDlg.FileName = "";
             openFileDlg.ShowDialog();
             Refresh();
             string BitmapFullFileName = openFileDlg.FileName;
@@ -455,6 +500,8 @@ namespace POSPrinterTest
                 BitmapFullFileName = strBMPDir + "\\mylogo_1.bmp";
                 return;
             }
+            if (pictureBoxBMP.Image != null)
+                pictureBoxBMP.Image.Dispose();
             pictureBoxBMP.Image = Image.FromFile(BitmapFullFileName);
             Refresh();
             //********************************************************
@@ -485,7 +532,7 @@ namespace POSPrinterTest
                 }
 		  		Printer1.PrintBitmap(PrinterStation.Receipt, BitmapFullFileName, -11, m_barcodeJustification);
                 // Rotation is reset to Normal after the bitmap so later receipt output is not
-                // rotated; if PrintBitmap throws, this reset is skipped.
+                // rotated; if PrintBitmap throws, the catch resets it.
                 if (alx_rotation != 0)
                 {
                     Printer1.RotatePrint(PrinterStation.Receipt, PrintRotation.Normal);
@@ -496,6 +543,17 @@ namespace POSPrinterTest
 		    catch(PosControlException e1)
 			{
 				myCatch(e1);
+				if (alx_rotation != 0)
+				{
+					try
+					{
+						Printer1.RotatePrint(PrinterStation.Receipt, PrintRotation.Normal);
+					}
+					catch(PosControlException)
+					{
+						// The failed step is already logged.
+					}
+				}
 			}
         }
 
@@ -569,6 +627,7 @@ namespace POSPrinterTest
             }
             openFwFileDlg.InitialDirectory = strDir;
 
+            openFwFileDlg.FileName = "";
             openFwFileDlg.ShowDialog();
             Refresh();
             string FirmwareFullFileName = openFwFileDlg.FileName;
@@ -648,6 +707,7 @@ namespace POSPrinterTest
             }
             openFwFileDlg.InitialDirectory = strDir;
 
+            openFwFileDlg.FileName = "";
             openFwFileDlg.ShowDialog();
             Refresh();
             string FirmwareFullFileName="";

@@ -449,7 +449,8 @@ namespace POSPrinterTest
                             return (long) (value/dotSize);
 
                         case 2:    // twips
-                            return (long) (value*dotSize*1440);
+                            // 10 mm is 0.3937 inch, which gives 566 twips.
+                            return (long) (value/25.4f*1440);
                     } //end switch
                     break;
 
@@ -478,10 +479,8 @@ namespace POSPrinterTest
                     switch (metricState)
                     {
                         case 4:    // millimetri
-                            // The cast truncates before the scaling by 100, so only whole
-                            // millimetres remain: 10 dots is 1.411 mm, which becomes 1 and then
-                            // 100.
-                            return ((long) (value*dotSize))*100;
+                            // Hundredths of a millimetre: 10 dots is 1.411 mm, which gives 141.
+                            return (long) (value*dotSize*100);
 
                         case 3:    // pollici
                             return ((long) (value*(1.0f/180)*1000));
