@@ -52,7 +52,7 @@ public class POSPrinterTestFormTests : IDisposable
         Assert.Contains("Open: (0)  SUCCESS", Messages);
         Assert.Contains("-------------- Claim -----------------", Messages);
         Assert.Equal("POS printer service object stand-in", tool.Get<TextBox>("tbSODescription").Text);
-        Assert.Equal("1.2.5", tool.Get<TextBox>("tbSOVersion").Text);
+        Assert.Equal("1.13.2", tool.Get<TextBox>("tbSOVersion").Text);
         Assert.Equal("PRT100Device", tool.Get<TextBox>("tbDEVName").Text);
         Assert.True(Printer.DeviceEnabled);
         Assert.Equal(Color.LightGreen, tool.Get<Button>("rsOnOff").BackColor);
@@ -69,11 +69,13 @@ public class POSPrinterTestFormTests : IDisposable
     }
 
     [Fact]
-    public void AnOpenThatFailsIsLoggedAndTheToolGoesOn()
+    public void CloseOnADeviceThatIsNoLongerOpenIsLogged()
     {
-        Run("bOpen", "bOpen");
-        Assert.Contains("Open: (106) ILLEGAL", Messages);
-        Assert.Contains("-------------- Close -----------------", Messages);
+        Run("bOpen");
+        Printer.Close();
+        Run("CloseButton");
+        Assert.Contains("The PosControlException with ErrorCode CLOSED was thrown", Messages);
+        Assert.Equal(Color.Orange, tool.Get<Button>("rsOnOff").BackColor);
     }
 
     [Fact]

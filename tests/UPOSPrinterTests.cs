@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using CO_UPOSPrinter;
 using Microsoft.PointOfService;
 using Xunit;
@@ -78,6 +79,10 @@ public class UPOSPrinterTests
         printer.Claim(1000);
         Assert.Equal(ErrorCode.Disabled, Assert.Throws<PosControlException>(() => printer.MarkFeed(PrinterMarkFeeds.ToCutter)).ErrorCode);
         Assert.Equal(ErrorCode.Illegal, Assert.Throws<PosControlException>(() => printer.Open()).ErrorCode);
+        printer.Release();
+        Assert.False(printer.Claimed);
+        printer.Close();
+        Assert.Equal(ControlState.Closed, printer.State);
     }
 
     [Fact]
@@ -103,6 +108,12 @@ public class UPOSPrinterTests
         printer.PrintBitmap(PrinterStation.Receipt, "missing.bmp", -11, -1);
         Assert.Equal(ErrorCode.NoExist, Assert.Single(errors).ErrorCode);
         Assert.Equal(ErrorLocus.Output, errors[0].ErrorLocus);
+
+        printer.ErrorEvent += (sender, e) => e.ErrorResponse = ErrorResponse.Retry;
+        int response = (int)ErrorResponse.Clear;
+        POSPRINTERLib.POSPrinter driver = (POSPRINTERLib.POSPrinter)typeof(UPOSPrinter).GetField("pPrinter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(printer);
+        driver.SOError((int)ErrorCode.Failure, 0, (int)ErrorLocus.Output, ref response);
+        Assert.Equal((int)ErrorResponse.Retry, response);
     }
 
     [Fact]
@@ -141,15 +152,24 @@ public class UPOSPrinterTests
         string statistics = printer.RetrieveStatistics();
         Assert.Contains("ReceiptLinePrintedCount=2", statistics);
         Assert.Contains("test=5", statistics);
+        Assert.Equal("test=5", printer.RetrieveStatistic("test"));
+        Assert.Equal("test=5", printer.RetrieveStatistics(StatisticCategories.Manufacturer));
+        printer.ResetStatistics(StatisticCategories.UnifiedPos);
+        Assert.Equal("ReceiptLinePrintedCount=0,test=5", printer.RetrieveStatistics(new[] { "ReceiptLinePrintedCount", "test" }));
+        printer.UpdateStatistic("BarcodePrintedCount", 3);
+        printer.ResetStatistics(new[] { "test" });
+        Assert.Equal("BarcodePrintedCount=3,test=0", printer.RetrieveStatistics(new[] { "BarcodePrintedCount", "test" }));
         printer.ResetStatistics();
-        Assert.Contains("test=0", printer.RetrieveStatistics());
+        Assert.Contains("BarcodePrintedCount=0", printer.RetrieveStatistics());
     }
 
     [Fact]
     public void DriverStringsAreParsed()
     {
         UPOSPrinter printer = OpenPrinter();
-        Assert.Equal(new Version(1, 2, 5), printer.ServiceObjectVersion);
+        Assert.Equal(new Version(1, 13, 2), printer.ServiceObjectVersion);
+        Assert.True(printer.Equals(printer));
+        Assert.False(printer.Equals(new UPOSPrinter()));
         Assert.Equal(new[] { Rotation.Normal, Rotation.Right90, Rotation.Left90, Rotation.Rotate180 }, printer.RecBarCodeRotationList);
         Assert.Equal(new Rotation[] { 0 }, printer.SlpBarCodeRotationList);
         Assert.Equal(new Point(512, 831), printer.PageModeArea);
@@ -169,5 +189,6 @@ public class UPOSPrinterTests
         Assert.Equal(ErrorCode.Illegal, Assert.Throws<PosControlException>(() => printer.MapMode = (MapMode)5).ErrorCode);
         Assert.Equal(ErrorCode.Illegal, Assert.Throws<PosControlException>(() => printer.ValidateData(PrinterStation.Receipt, "\x1b|9Z")).ErrorCode);
         printer.ValidateData(PrinterStation.Receipt, "\x1b|cA\x1b|2Cbig\x1b|1C\x1b|100P");
+        Assert.Equal(ErrorCode.Illegal, Assert.Throws<PosControlException>(() => printer.CutPaper(101)).ErrorCode);
     }
 }

@@ -763,12 +763,16 @@ namespace CO_UPOSPrinter
             {
                 throwIfNotOpenedClaimed();
                 pPrinter.DeviceEnabled = value;
+                if (pPrinter.ResultCode != (int)ErrorCode.Success)
+                {
+                    throw new PosControlException("Error occurs while setting DeviceEnabled!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
+                }
             }
         }
 
         public override bool Equals(object obj)
         {
-            return pPrinter.Equals(obj);
+            return obj is UPOSPrinter && pPrinter.Equals(((UPOSPrinter)obj).pPrinter);
         }
 
         public override bool FlagWhenIdle
@@ -944,12 +948,16 @@ namespace CO_UPOSPrinter
         {
             throwIfNotOpenedClaimedEnabled();
             pPrinter.BeginInsertion(timeout);
+            if (pPrinter.ResultCode != (int)ErrorCode.Success)
+                throw new PosControlException("Error occurs while using BeginInsertion(...)!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
         }
 
         public override void BeginRemoval(int timeout)
         {
             throwIfNotOpenedClaimedEnabled();
             pPrinter.BeginRemoval(timeout);
+            if (pPrinter.ResultCode != (int)ErrorCode.Success)
+                throw new PosControlException("Error occurs while using BeginRemoval(...)!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
         }
 
         public override CharacterSetCapability CapCharacterSet
@@ -1112,7 +1120,10 @@ namespace CO_UPOSPrinter
             throwIfNotOpenedClaimedEnabled();
             // Returns the driver's integer result as text, so 0 becomes "0". The descriptive text
             // is in CheckHealthText.
-            return (pPrinter.CheckHealth((int)level)).ToString();
+            string result = (pPrinter.CheckHealth((int)level)).ToString();
+            if (pPrinter.ResultCode != (int)ErrorCode.Success)
+                throw new PosControlException("Error occurs while using CheckHealth(...)!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
+            return result;
         }
 
         public override string CheckHealthText
@@ -1202,6 +1213,8 @@ namespace CO_UPOSPrinter
         {
             throwIfNotOpenedClaimedEnabled();
             pPrinter.CutPaper(percentage);
+            if (pPrinter.ResultCode != (int)ErrorCode.Success)
+                throw new PosControlException("Error occurs while using CutPaper(...)!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
         }
 
         /// <summary>
@@ -1330,6 +1343,10 @@ namespace CO_UPOSPrinter
             {
                 throwIfNotOpenedClaimedEnabled();
                 pPrinter.JrnCurrentCartridge = (int)value;
+                if (pPrinter.ResultCode != (int)ErrorCode.Success)
+                {
+                    throw new PosControlException("Error occurs while setting JrnCurrentCartridge!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
+                }
             }
         }
 
@@ -1344,6 +1361,10 @@ namespace CO_UPOSPrinter
             {
                 throwIfNotOpenedClaimedEnabled();
                 pPrinter.JrnLineChars = value;
+                if (pPrinter.ResultCode != (int)ErrorCode.Success)
+                {
+                    throw new PosControlException("Error occurs while setting JrnLineChars!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
+                }
             }
         }
 
@@ -1466,7 +1487,11 @@ namespace CO_UPOSPrinter
             }
 
             if (pPrinter.ResultCode != (int)ErrorCode.Success)
+            {
+                // An Open refused because the device is already open leaves it open.
+                m_Opened = pPrinter.State != (int)ControlState.Closed;
                 throw new PosControlException("Error occurs while using Open(\"PRT100Device\")!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
+            }
             m_Opened = true;
         }
 
@@ -1535,6 +1560,8 @@ namespace CO_UPOSPrinter
         public override void PageModePrint(PageModePrintControl control)
         {
             pPrinter.PageModePrint((int)control);
+            if (pPrinter.ResultCode != (int)ErrorCode.Success)
+                throw new PosControlException("Error occurs while using PageModePrint(...)!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
         }
 
         /// <summary>
@@ -1869,7 +1896,7 @@ namespace CO_UPOSPrinter
         /// </summary>
         public override void Release()
         {
-            throwIfNotOpenedClaimedEnabled();
+            throwIfNotOpenedClaimed();
             pPrinter.Release();
             if (pPrinter.ResultCode != (int)ErrorCode.Success)
                 throw new PosControlException("Error occurs while using  Release()!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
@@ -1895,7 +1922,7 @@ namespace CO_UPOSPrinter
         public override void ResetStatistics(StatisticCategories statistics)
         {
             throwIfNotOpenedClaimedEnabled();
-            pPrinter.ResetStatistics("");
+            pPrinter.ResetStatistics(categoryToString(statistics));
             if (pPrinter.ResultCode != (int)ErrorCode.Success)
                 throw new PosControlException("Error occurs while using  ResetStatistics(...)!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
         }
@@ -1903,7 +1930,7 @@ namespace CO_UPOSPrinter
         public override void ResetStatistics(string[] statistics)
         {
             throwIfNotOpenedClaimedEnabled();
-            pPrinter.ResetStatistics("");
+            pPrinter.ResetStatistics(string.Join(",", statistics));
             if (pPrinter.ResultCode != (int)ErrorCode.Success)
                 throw new PosControlException("Error occurs while using  ResetStatistics(...)!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
         }
@@ -1911,7 +1938,7 @@ namespace CO_UPOSPrinter
         public override string RetrieveStatistic(string statistic)
         {
             throwIfNotOpenedClaimedEnabled();
-            string result = "";
+            string result = statistic;
             pPrinter.RetrieveStatistics(ref result);
             if (pPrinter.ResultCode != (int)ErrorCode.Success)
                 throw new PosControlException("Error occurs while using  RetrieveStatistics(...)!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
@@ -1925,27 +1952,27 @@ namespace CO_UPOSPrinter
             pPrinter.RetrieveStatistics(ref result);
             if (pPrinter.ResultCode != (int)ErrorCode.Success)
                 throw new PosControlException("Error occurs while using  RetrieveStatistics(...)!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
-            return RetrieveStatistic(result);
+            return result;
         }
 
         public override string RetrieveStatistics(StatisticCategories statistics)
         {
             throwIfNotOpenedClaimedEnabled();
-            string result = "";
+            string result = categoryToString(statistics);
             pPrinter.RetrieveStatistics(ref result);
             if (pPrinter.ResultCode != (int)ErrorCode.Success)
                 throw new PosControlException("ErrError occurs whileor using RetrieveStatistics(...)!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
-            return RetrieveStatistic(result);
+            return result;
         }
 
         public override string RetrieveStatistics(string[] statistics)
         {
             throwIfNotOpenedClaimedEnabled();
-            string result = "";
+            string result = string.Join(",", statistics);
             pPrinter.RetrieveStatistics(ref result);
             if (pPrinter.ResultCode != (int)ErrorCode.Success)
                 throw new PosControlException("Error occurs while using RetrieveStatistics(...)!", (ErrorCode)pPrinter.ResultCode, pPrinter.ResultCodeExtended);
-            return RetrieveStatistic(result);
+            return result;
         }
 
         public override void RotatePrint(PrinterStation station, PrintRotation rotation)
@@ -2000,21 +2027,11 @@ namespace CO_UPOSPrinter
                 int v = pPrinter.ServiceObjectVersion;
                 if (v != 0)
                 {
-                    // The decimal string is read as groups of three, two and two digits, so it
-                    // must have at least seven digits.
-                    string ver = pPrinter.ServiceObjectVersion.ToString();
-                    if ((ver.Substring(0, 3).Replace("0", "")) == "")
-                        v1 = 0;
-                    else
-                        v1 = int.Parse(ver.Substring(0, 3).Replace("0", ""));
-                    if ((ver.Substring(3, 2).Replace("0", "")) == "")
-                        v2 = 0;
-                    else
-                        v2 = int.Parse(ver.Substring(3, 2).Replace("0", ""));
-                    if ((ver.Substring(5, 2).Replace("0", "")) == "")
-                        v3 = 0;
-                    else
-                        v3 = int.Parse(ver.Substring(5, 2).Replace("0", ""));
+                    // The driver encodes major * 1000000 + minor * 1000 + build, so 1013002 is
+                    // 1.13.2.
+                    v1 = v / 1000000;
+                    v2 = v / 1000 % 1000;
+                    v3 = v % 1000;
                 }
                 Version serviceVer = new Version(v1, v2, v3);
                 return serviceVer;
@@ -2450,12 +2467,28 @@ namespace CO_UPOSPrinter
             DeviceErrorEventHandler dataEvent = _ErrorEvent;
             if (dataEvent != null)
             {
-                dataEvent(this, new DeviceErrorEventArgs((Microsoft.PointOfService.ErrorCode)ErrorCode, ErrorCodeExtended, (Microsoft.PointOfService.ErrorLocus)ErrorLocus, (Microsoft.PointOfService.ErrorResponse)ErrorResponse));
+                DeviceErrorEventArgs args = new DeviceErrorEventArgs((Microsoft.PointOfService.ErrorCode)ErrorCode, ErrorCodeExtended, (Microsoft.PointOfService.ErrorLocus)ErrorLocus, (Microsoft.PointOfService.ErrorResponse)ErrorResponse);
+                dataEvent(this, args);
+                // The application's answer goes back to the driver.
+                ErrorResponse = (int)args.ErrorResponse;
             }
         }
         #endregion
 
         #region Helpfunktion
+        /// <summary>
+        /// The driver's name for a category of statistics: "U_" for those UnifiedPOS defines,
+        /// "M_" for the manufacturer's, and "" for all.
+        /// </summary>
+        private string categoryToString(StatisticCategories statistics)
+        {
+            if (statistics == StatisticCategories.UnifiedPos)
+                return "U_";
+            if (statistics == StatisticCategories.Manufacturer)
+                return "M_";
+            return "";
+        }
+
         /// <summary>
         /// Turns the driver's comma-separated rotation list into enum values. A token must match
         /// exactly one of "0", "L90", "R90" or "180". Tokens are not trimmed and case matters, so "

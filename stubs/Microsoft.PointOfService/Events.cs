@@ -41,7 +41,7 @@ namespace Microsoft.PointOfService
         public ErrorCode ErrorCode { get; }
         public int ErrorCodeExtended { get; }
         public ErrorLocus ErrorLocus { get; }
-        public ErrorResponse ErrorResponse { get; }
+        public ErrorResponse ErrorResponse { get; set; }
     }
 
     public class OutputCompleteEventArgs : PosEventArgs

@@ -53,10 +53,10 @@ namespace POSPRINTERLib
         private int pageModePrintDirection, pageModeHorizontalPosition, pageModeVerticalPosition;
         private string[] bitmaps;
         private Version firmware = new Version(1, 0, 0);
-        private readonly Dictionary<string, int> statistics = new Dictionary<string, int>
-        {
-            { "ReceiptLinePrintedCount", 0 }, { "BarcodePrintedCount", 0 }, { "BitmapPrintedCount", 0 }, { "ReceiptPaperCutCount", 0 }
-        };
+        // The counters it keeps from the start are the category "U_"; names that UpdateStatistics
+        // adds are the manufacturer's, "M_".
+        private static readonly string[] UnifiedPosStatistics = { "ReceiptLinePrintedCount", "BarcodePrintedCount", "BitmapPrintedCount", "ReceiptPaperCutCount" };
+        private readonly Dictionary<string, int> statistics = UnifiedPosStatistics.ToDictionary(name => name, name => 0);
 
         public POSPrinter()
         {
@@ -313,6 +313,8 @@ namespace POSPRINTERLib
 
         private List<string> StatisticNames(string buffer)
         {
+            if (buffer == "U_" || buffer == "M_")
+                return statistics.Keys.Where(name => UnifiedPosStatistics.Contains(name) == (buffer == "U_")).ToList();
             return string.IsNullOrEmpty(buffer) ? statistics.Keys.ToList() : buffer.Split(',').Select(s => s.Trim()).ToList();
         }
         #endregion
@@ -333,10 +335,10 @@ namespace POSPRINTERLib
             get { return opened ? "POS printer service object stand-in" : ""; }
         }
 
-        // Version 1.2.5, encoded as major * 1000000 + minor * 1000 + build.
+        // Version 1.13.2, encoded as major * 1000000 + minor * 1000 + build.
         public int ServiceObjectVersion
         {
-            get { return opened ? 1002005 : 0; }
+            get { return opened ? 1013002 : 0; }
         }
 
         public int State
