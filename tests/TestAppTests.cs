@@ -42,6 +42,7 @@ public class TestAppTests
             comm.Get<ComboBox>("comboParity").SelectedItem = SERIAL_PARITY.S_EVENPARITY;
             comm.Get<ComboBox>("comboBits").SelectedItem = SERIAL_BITS.S_BITS_7;
             comm.Get<ComboBox>("comboStop").SelectedItem = SERIAL_STOP.S_TWOSTOPBITS;
+            comm.Get<ComboBox>("comboFlow").SelectedItem = SERIAL_FLOWCONTROL.S_FLOW_XON_XOFF;
             comm.Get<ComboBox>("cmbPort").Text = "/dev/ttyS9";
             comm.Click("bttSetComm");
         }
@@ -50,10 +51,12 @@ public class TestAppTests
         Assert.Equal(Parity.Even, Globals.CommParity);
         Assert.Equal(7, Globals.CommDataBit);
         Assert.Equal(StopBits.Two, Globals.CommStopBit);
+        Assert.Equal(Handshake.XOnXOff, Globals.CommFlowControl);
         Globals.CommBaud = 38400;
         Globals.CommParity = Parity.None;
         Globals.CommDataBit = 8;
         Globals.CommStopBit = StopBits.One;
+        Globals.CommFlowControl = Handshake.RequestToSend;
     }
 
     private static void Tap(FormDriver receipt, string product)
@@ -99,6 +102,7 @@ public class TestAppTests
                 string printed = ReadUntil(printer, "Vincita possibile 147");
                 Assert.Contains("1 x Caff\u008a  1\n1 x Cornetto  2\nTotale 3\n", printed);
                 Assert.Empty(receipt.Items("listBox1"));
+                Assert.False(receipt.Get<Button>("bttScontrino").Enabled);
 
                 TestApp.Form1.TypePort = 1;
                 Tap(receipt, "button3");

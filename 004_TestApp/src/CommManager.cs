@@ -414,6 +414,19 @@ namespace TestApp
                     break;
             }
 
+            switch ((SERIAL_FLOWCONTROL)comboFlow.SelectedItem)
+            {
+                case SERIAL_FLOWCONTROL.S_FLOW_XON_XOFF:
+                    Globals.CommFlowControl = Handshake.XOnXOff;
+                    break;
+                case SERIAL_FLOWCONTROL.S_FLOW_HARDWARE_PRT100:
+                    Globals.CommFlowControl = Handshake.RequestToSend;
+                    break;
+                default:
+                    Globals.CommFlowControl = Handshake.None;
+                    break;
+            }
+
             // Taken from the combo text, so a typed port name is used exactly as entered.
             Globals.strPortName = cmbPort.Text;
             // The settings are already in Globals when the dialog closes; no DialogResult is set.

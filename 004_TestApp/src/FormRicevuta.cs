@@ -94,10 +94,9 @@ namespace TestApp
         
         string section = "ConfigurazioneBottoni";
         /// <summary>
-        /// Resolved against the working directory, while the XML templates use the executable's
-        /// folder; the two differ when the tool is launched from elsewhere.
+        /// Read from the program's folder, like the XML templates, wherever it is started from.
         /// </summary>
-        string filename = Directory.GetCurrentDirectory() + "\\Dati.ini";
+        string filename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dati.ini");
         string appPath = Path.GetDirectoryName(Application.ExecutablePath);
 
         public FormRicevuta()
@@ -288,9 +287,14 @@ namespace TestApp
                     printer.Print(stampante_template, "IT", FormRicevuta.BetReceipt, appPath);
                     bool printed = printer.IsPrinted;
                     
-                // Reached only if nothing above threw, so a failed print leaves the items for
-                // another try.
-                listBox1.Items.Clear();
+                // Reached only if nothing above threw, and only a receipt the printer reports
+                // printed empties the list, so a failed print leaves the items for another try.
+                if (printed)
+                {
+                    listBox1.Items.Clear();
+                    // Disabled again because there is nothing left to print.
+                    bttScontrino.Enabled = false;
+                }
 
 
             }

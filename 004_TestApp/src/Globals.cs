@@ -14,6 +14,10 @@ namespace VariabiliGlobali
         public static Parity CommParity = Parity.None;
         public static int CommDataBit = 8;
         public static StopBits CommStopBit = StopBits.One;
+        /// <summary>
+        /// Stored by Set; the print engine, as FormRicevuta creates it, takes no flow control.
+        /// </summary>
+        public static Handshake CommFlowControl = Handshake.RequestToSend;
         public static PortComm NetPortCommObj = new PortComm();
     }
 }
